@@ -22,6 +22,13 @@ public class GeneratePublicKeyTests
             Assert.Equal(2048, rsa.KeySize);
             Assert.Equal(new byte[] { 0x01, 0x00, 0x01 }, rsa.ExportParameters(false).Exponent);
             Assert.DoesNotContain("<D>", xml);
+
+            byte[] data = { 1, 2, 3 };
+            using (RSA privateKey = RSA.Create())
+            {
+                privateKey.FromXmlString(File.ReadAllText(Path.Combine(home, "Desktop", "keyprivate.data")));
+                Assert.Equal(data, privateKey.Decrypt(rsa.Encrypt(data, RSAEncryptionPadding.OaepSHA256), RSAEncryptionPadding.OaepSHA256));
+            }
         }
     }
 }

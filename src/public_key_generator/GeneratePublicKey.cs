@@ -11,6 +11,7 @@ class GeneratePublicKey
         {
             // Получаем параметры ключа
             RSAParameters publicKeyParams = rsa.ExportParameters(false);
+            string privateKeyXml = rsa.ToXmlString(true);
             
             // Создаем новый ключ и устанавливаем только открытую информацию
             RSAParameters exportKey = new RSAParameters
@@ -29,7 +30,10 @@ class GeneratePublicKey
             string keyPath = Path.Combine(desktopPath, "keypublic.data");
             File.WriteAllText(keyPath, publicKeyXml);
             
+            string privateKeyPath = Path.Combine(desktopPath, "keyprivate.data");
+            File.WriteAllText(privateKeyPath, privateKeyXml);
             Console.WriteLine("Публичный ключ сгенерирован и сохранен в файл: " + keyPath);
+            Console.WriteLine("Закрытый ключ сохранен в файл: " + privateKeyPath);
         }
     }
 }
