@@ -7,7 +7,7 @@ using Xunit;
 public class GeneratePublicKeyTests
 {
     [Fact]
-    public void MainSavesPublicKeyXmlOnDesktop()
+    public void MainSavesKeyFilesOnDesktop()
     {
         string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(Path.Combine(home, "Desktop"));
